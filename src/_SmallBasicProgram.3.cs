@@ -61,6 +61,7 @@ internal sealed partial class _SmallBasicProgram
           GraphicsWindow.BrushColor = "red";
           GraphicsWindow.FillRectangle(1015, 550, 60, 60);
           GraphicsWindow.BrushColor = "white";
+          GraphicsWindow.PenColor = "white";
           GraphicsWindow.DrawLine(1025, 560, 1065, 600);
           GraphicsWindow.DrawLine(1065, 560, 1025, 600);
           GraphicsWindow.DrawText(5, 550, "  Une partie de 421 se décompose en deux : la charge, lorsque les pions sont distribués aux joueurs à partir du pot, et la décharge,");
