@@ -161,8 +161,8 @@ internal sealed partial class _SmallBasicProgram
       }
       else
       {
-        // Fewer than two rolls recorded: roll for the current player and spend one of the rolls
-        // left in o.
+        // Fewer than two rolls recorded: show the current player's throw, rolled beforehand by
+        // tiredé, and spend one of the rolls left in o.
         jj();
         o = (o - 1);
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "DarkSlateGray";
@@ -218,8 +218,9 @@ internal sealed partial class _SmallBasicProgram
   }
   
   /// <summary>
-  /// Rolls for the player whose turn it is and writes the result in that player's box (left at x
-  /// 615 for player 1, right at x 980 for player 2) after clearing it.
+  /// Shows the throw rolled beforehand by tiredé for the player whose turn it is and writes the
+  /// result in that player's box (left at x 615 for player 1, right at x 980 for player 2) after
+  /// clearing it.
   /// </summary>
   internal static void jj()
   {
@@ -301,6 +302,7 @@ internal sealed partial class _SmallBasicProgram
         jeudujoueur = 2;
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj2 + " reçoit ") + stocktransfert) + " jeton(s). A vous ") + nomj2) + " de jouer")));
         jsp = 0;
+        tiredé();
       }
       
       if ((rangj2 < rangj1))
@@ -324,6 +326,7 @@ internal sealed partial class _SmallBasicProgram
         jeudujoueur = 1;
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj1 + " reçoit ") + stocktransfert) + " jeton(s). A vous ") + nomj1) + " de jouer")));
         jsp = 0;
+        tiredé();
       }
       
       // Another tie sets g back to 2 and recurses, so departage keeps calling itself until the

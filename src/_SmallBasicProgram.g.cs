@@ -253,6 +253,7 @@ internal sealed partial class _SmallBasicProgram
             nb1 = 0;
             nb2 = 0;
             nb3 = 0;
+            tiredé();
         }
     }
 }

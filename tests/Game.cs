@@ -76,6 +76,17 @@ internal sealed class Game : IDisposable
         Call("tridé");
     }
 
+    /// <summary>
+    /// The dice hold a new throw for the next décharge turn: jet is again the score of dé1 to dé3,
+    /// not the score that Roll forced.
+    /// </summary>
+    public static void AssertNewThrow()
+    {
+        var thrown = Get("jet");
+        Call("tridé");
+        Assert.Equal(Get("jet"), thrown);
+    }
+
     public void OnWindow(Action action)
     {
         Window.Invoke(action);

@@ -120,6 +120,7 @@ public class JobTests
         using (var game = Game.Start())
         {
             game.PlayUntilDecharge();
+            Game.AssertNewThrow();
             Game.SetDice(6, 3, 2);
             game.Throw();
             Assert.Equal("632", Game.Get("jetj2"));
@@ -166,6 +167,7 @@ public class JobTests
             var first = Game.Get("jeudujoueur");
             game.Roll(421);
             game.Roll(221);
+            Game.AssertNewThrow();
             Assert.Equal(first == "1" ? new[] { "7", "14" } : new[] { "13", "8" }, new[] { Game.Get("nbjetonsj1"), Game.Get("nbjetonsj2") });
             Assert.Equal("0", Game.Get("jsp"));
         }
