@@ -255,7 +255,8 @@ internal sealed partial class _SmallBasicProgram
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(
                 (Microsoft.SmallBasic.Library.Primitive)150,
                 (Microsoft.SmallBasic.Library.Primitive)540,
-                (Microsoft.SmallBasic.Library.Primitive)"A vous " + nomj1);
+                (Microsoft.SmallBasic.Library.Primitive)"A vous " + (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(
+                    jeudujoueur == (Microsoft.SmallBasic.Library.Primitive)1) ? nomj1 : nomj2));
             nombrecoup = (Microsoft.SmallBasic.Library.Primitive)2;
         }
     }

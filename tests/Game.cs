@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -179,18 +181,24 @@ internal sealed class Game : IDisposable
 
     public int Count(Rectangle area, Func<Color, bool> match)
     {
+        return Picture(area).Count(match);
+    }
+
+    /// <summary>The colours of area, column by column.</summary>
+    public Color[] Picture(Rectangle area)
+    {
         return OnWindow(() =>
         {
             var canvas = (Bitmap)Window.BackgroundImage;
-            var count = 0;
+            var colours = new List<Color>();
             for (var x = area.Left; x < area.Right; x++)
             {
                 for (var y = area.Top; y < area.Bottom; y++)
                 {
-                    count += match(canvas.GetPixel(x, y)) ? 1 : 0;
+                    colours.Add(canvas.GetPixel(x, y));
                 }
             }
-            return count;
+            return colours.ToArray();
         });
     }
 

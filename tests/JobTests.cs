@@ -135,6 +135,11 @@ public class JobTests
             game.Validate();
             Assert.Equal("1", Game.Get("jeudujoueur"));
             Assert.Equal("1", Game.Get("g"));
+            var message = new Rectangle(0, 540, 1080, 60);
+            var afterFirst = game.Picture(message);
+            game.Throw();
+            game.Validate();
+            Assert.NotEqual(afterFirst, game.Picture(message));
         }
     }
 
