@@ -255,9 +255,9 @@ internal sealed partial class _SmallBasicProgram
                 }
             }
             
-            // This zone repeats the previous test exactly, so one click in it runs both redraws
-            // and the "Valider" label is drawn last.
-            if (Primitive.ConvertToBoolean((Primitive.op_And((x >= 650), (x <= 1075)))))
+            // The "Valider" zone, x 725 to 1075 as onmouseup tests it, so a press on "Relancer"
+            // does not turn "Valider" red.
+            if (Primitive.ConvertToBoolean((Primitive.op_And((x >= 725), (x <= 1075)))))
             {
                 if (Primitive.ConvertToBoolean((Primitive.op_And((y >= 365), (y <= 415)))))
                 {

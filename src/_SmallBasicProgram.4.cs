@@ -329,8 +329,8 @@ internal sealed partial class _SmallBasicProgram
         tiredé();
       }
       
-      // Another tie sets g back to 2 and recurses, so departage keeps calling itself until the
-      // ranks differ.
+      // Another tie sets g to 2 and recurses: the nested call makes g 3 and throws once without
+      // comparing, and the g = 0 below then has the next two clicks repeat the tie-break.
       if ((rangj2 == rangj1))
       {
         g = 2;

@@ -222,7 +222,7 @@ internal sealed partial class _SmallBasicProgram
                         nbjetonsj1 = (nbjetonsj1 + nbjetonspot);
                     }
                     GraphicsWindow.BrushColor = "Green";
-                    GraphicsWindow.FillRectangle(0, 550, 1080, 60);
+                    GraphicsWindow.FillRectangle(0, 540, 1080, 60);
                     GraphicsWindow.FontSize = 30;
                     GraphicsWindow.BrushColor = "yellow";
                     GraphicsWindow.DrawText(50, 550, (((((nomj1 + " reçoit ") + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock2), 3)) + " jeton(s). A vous ") + nomj1) + " de jouer"));
