@@ -99,22 +99,14 @@ internal sealed partial class _SmallBasicProgram
         g = (g - 1);
         if ((g == 0))
         {
-            m = 1;
-            for (
-            ; (m <= 56); 
-            m = (m + 1)
-            )
+            for (m = 1; (m <= 56); m = (m + 1))
             {
                 if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 2) == jetj1))
                 {
                     rangj1 = Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 1);
                 }
             }
-            m = 1;
-            for (
-            ; (m <= 56); 
-            m = (m + 1)
-            )
+            for (m = 1; (m <= 56); m = (m + 1))
             {
                 if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 2) == jetj2))
                 {
@@ -165,11 +157,7 @@ internal sealed partial class _SmallBasicProgram
             ordre();
             if ((g == 0))
             {
-                m = 1;
-                for (
-                ; (m <= 56); 
-                m = (m + 1)
-                )
+                for (m = 1; (m <= 56); m = (m + 1))
                 {
                     if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 2) == jetj1))
                     {
@@ -177,11 +165,7 @@ internal sealed partial class _SmallBasicProgram
                         emplactock1 = m;
                     }
                 }
-                m = 1;
-                for (
-                ; (m <= 56); 
-                m = (m + 1)
-                )
+                for (m = 1; (m <= 56); m = (m + 1))
                 {
                     if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 2) == jetj2))
                     {
