@@ -91,7 +91,7 @@ internal sealed partial class _SmallBasicProgram
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawRectangle(5, 365, 350, 50);
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "White";
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(32, 365, "Lancer les dés");
-          jsp = 0;
+          endepartage = 0;
         }
         
         if ((rangj2 < rangj1))
@@ -121,7 +121,7 @@ internal sealed partial class _SmallBasicProgram
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "White";
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(32, 365, "Lancer les dés");
           g = 0;
-          jsp = 0;
+          endepartage = 0;
         }
         
         if ((rangj2 == rangj1))
@@ -141,7 +141,7 @@ internal sealed partial class _SmallBasicProgram
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawRectangle(5, 365, 350, 50);
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "White";
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(32, 365, "Lancer les dés");
-          jsp = 1;
+          endepartage = 1;
         }
         
         // This redraw runs after every outcome, so the "Lancer les dés" button is always shown
@@ -301,7 +301,7 @@ internal sealed partial class _SmallBasicProgram
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
         jeudujoueur = 2;
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj2 + " reçoit ") + stocktransfert) + " jeton(s). A vous ") + nomj2) + " de jouer")));
-        jsp = 0;
+        endepartage = 0;
         tiredé();
       }
       
@@ -325,7 +325,7 @@ internal sealed partial class _SmallBasicProgram
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
         jeudujoueur = 1;
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj1 + " reçoit ") + stocktransfert) + " jeton(s). A vous ") + nomj1) + " de jouer")));
-        jsp = 0;
+        endepartage = 0;
         tiredé();
       }
       

@@ -98,8 +98,9 @@ internal sealed partial class _SmallBasicProgram
           // o is set to 2 before the round handler runs, so a later reroll click takes its o != -1
           // path unless the handler changes o.
           o = 2;
-          // When jsp is 1 the round is a tie-break, so departage runs instead of the normal phase.
-          if (Primitive.ConvertToBoolean(jsp != 1))
+          // When endepartage is 1 the round is a tie-break, so departage runs instead of the normal
+          // phase.
+          if (Primitive.ConvertToBoolean(endepartage != 1))
           {
             // zone chooses the phase: 2 runs decharge, 1 runs charge, 0 runs tour.
             if (Primitive.ConvertToBoolean(zone == 2))

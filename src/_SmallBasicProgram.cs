@@ -10,7 +10,7 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive lance;
 
-    private static Microsoft.SmallBasic.Library.Primitive jsp;
+    private static Microsoft.SmallBasic.Library.Primitive endepartage;
 
     private static Microsoft.SmallBasic.Library.Primitive @char;
 
@@ -114,7 +114,7 @@ internal sealed partial class _SmallBasicProgram
         nbjetonsj1 = (Microsoft.SmallBasic.Library.Primitive)10;
         nbjetonsj2 = (Microsoft.SmallBasic.Library.Primitive)10;
         lance = (Microsoft.SmallBasic.Library.Primitive)2;
-        jsp = (Microsoft.SmallBasic.Library.Primitive)0;
+        endepartage = (Microsoft.SmallBasic.Library.Primitive)0;
         fenetre();
         boutons1();
         terrainjeu();

@@ -164,17 +164,17 @@ public class JobTests
             game.PlayUntilDecharge();
             game.PlayTurns(new[] { 3, 1, 1 }, new[] { 1, 3, 1 });
             game.Throw();
-            Assert.Equal("1", Game.Get("jsp"));
+            Assert.Equal("1", Game.Get("endepartage"));
             Assert.Equal("3", Game.Get("stocktransfert"));
             game.Roll(654);
             game.Roll(654);
-            Assert.Equal(new[] { "10", "11", "1" }, new[] { Game.Get("nbjetonsj1"), Game.Get("nbjetonsj2"), Game.Get("jsp") });
+            Assert.Equal(new[] { "10", "11", "1" }, new[] { Game.Get("nbjetonsj1"), Game.Get("nbjetonsj2"), Game.Get("endepartage") });
             var first = Game.Get("jeudujoueur");
             game.Roll(421);
             game.Roll(221);
             Game.AssertNewThrow();
             Assert.Equal(first == "1" ? new[] { "7", "14" } : new[] { "13", "8" }, new[] { Game.Get("nbjetonsj1"), Game.Get("nbjetonsj2") });
-            Assert.Equal("0", Game.Get("jsp"));
+            Assert.Equal("0", Game.Get("endepartage"));
         }
     }
 
