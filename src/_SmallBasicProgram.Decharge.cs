@@ -18,11 +18,11 @@ internal sealed partial class _SmallBasicProgram
     Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(3, 360, 355, 60);
     if ((jeudujoueur == 1))
     {
-      Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 550, ((((nomj1 + " il vous reste ") + o) + " lancer(s)")));
+      Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 550, ((((nomj1 + " il vous reste ") + lancersrestants) + " lancer(s)")));
     }
     else
     {
-      Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 550, ((((nomj2 + " il vous reste ") + o) + " lancer(s)")));
+      Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 550, ((((nomj2 + " il vous reste ") + lancersrestants) + " lancer(s)")));
     }
     
     depart = 2;
@@ -162,9 +162,9 @@ internal sealed partial class _SmallBasicProgram
       else
       {
         // Fewer than two rolls recorded: show the current player's throw, rolled beforehand by
-        // tiredé, and spend one of the rolls left in o.
+        // tiredé, and spend one of the rolls left in lancersrestants.
         jj();
-        o = (o - 1);
+        lancersrestants = (lancersrestants - 1);
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "DarkSlateGray";
         Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(725, 365, 350, 50);
         Microsoft.SmallBasic.Library.GraphicsWindow.PenWidth = 2;

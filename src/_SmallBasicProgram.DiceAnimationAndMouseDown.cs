@@ -82,10 +82,10 @@ internal sealed partial class _SmallBasicProgram
             dureeaffichage = Math.GetRandomNumber(30);
         }
         
-        // Full three-dice tumble unless depart is 2, where it still runs when o is 2. Each pass
-        // advances col through affichepoints, so after three passes col must be back at 0 for the
-        // single tumbles below to start on the first die.
-        if (Primitive.ConvertToBoolean((Primitive.op_Or((depart != 2), (o == 2)))))
+        // Full three-dice tumble unless depart is 2, where it still runs when lancersrestants is 2.
+        // Each pass advances col through affichepoints, so after three passes col must be back at 0
+        // for the single tumbles below to start on the first die.
+        if (Primitive.ConvertToBoolean((Primitive.op_Or((depart != 2), (lancersrestants == 2)))))
         {
             i = 1;
             while (Primitive.ConvertToBoolean((i <= 3)))

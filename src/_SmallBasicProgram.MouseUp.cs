@@ -95,9 +95,9 @@ internal sealed partial class _SmallBasicProgram
       {
         if (Primitive.ConvertToBoolean(Primitive.op_And(y >= 365, y <= 415)))
         {
-          // o is set to 2 before the round handler runs, so a later reroll click takes its o != -1
-          // path unless the handler changes o.
-          o = 2;
+          // lancersrestants is set to 2 before the round handler runs, so a later reroll click takes
+          // its lancersrestants != -1 path unless the handler changes lancersrestants.
+          lancersrestants = 2;
           // When endepartage is 1 the round is a tie-break, so departage runs instead of the normal
           // phase.
           if (Primitive.ConvertToBoolean(endepartage != 1))
@@ -130,7 +130,7 @@ internal sealed partial class _SmallBasicProgram
         if (Primitive.ConvertToBoolean(Primitive.op_And(y >= 365, y <= 415)))
         {
           effacelebas();
-          if (Primitive.ConvertToBoolean(o != -1))
+          if (Primitive.ConvertToBoolean(lancersrestants != -1))
           {
             // A die is rerolled only when its click count is odd, which means it is highlighted;
             // an even count, including zero, keeps its value. For example nb1 = 3 rerolls die 1,
@@ -162,7 +162,7 @@ internal sealed partial class _SmallBasicProgram
             nb1 = 0;
             nb2 = 0;
             nb3 = 0;
-            o = 2;
+            lancersrestants = 2;
             changej();
             tiredé();
             depart = 0;
@@ -196,7 +196,7 @@ internal sealed partial class _SmallBasicProgram
                   nb1 = 0;
                   nb2 = 0;
                   nb3 = 0;
-                  o = 2;
+                  lancersrestants = 2;
                   changej();
                   tiredé();
                   depart = 0;

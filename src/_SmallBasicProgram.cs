@@ -62,7 +62,7 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive dureeaffichage;
 
-    private static Microsoft.SmallBasic.Library.Primitive o;
+    private static Microsoft.SmallBasic.Library.Primitive lancersrestants;
 
     private static Microsoft.SmallBasic.Library.Primitive nb1;
 

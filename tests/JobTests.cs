@@ -131,7 +131,7 @@ public class JobTests
             game.Click(540, 390);
             Assert.Equal(new[] { "3", "2" }, new[] { Game.Get("dé2"), Game.Get("dé3") });
             Assert.Equal(Game.Get("jet"), Game.Get("jetj2"));
-            Assert.Equal("0", Game.Get("o"));
+            Assert.Equal("0", Game.Get("lancersrestants"));
             game.Validate();
             Assert.Equal("1", Game.Get("jeudujoueur"));
             Assert.Equal("1", Game.Get("g"));
@@ -188,7 +188,7 @@ public class JobTests
             Game.Set("jetj2", 0);
             game.Throw();
             Assert.Equal("0", Game.Get("jetj2"));
-            Assert.Equal("2", Game.Get("o"));
+            Assert.Equal("2", Game.Get("lancersrestants"));
         }
     }
 }

@@ -100,7 +100,7 @@ public class RuleTests
             game.Click(540, 390);
             game.Click(540, 180);
             game.Click(540, 390);
-            Assert.Equal("-1", Game.Get("o"));
+            Assert.Equal("-1", Game.Get("lancersrestants"));
             var third = Game.Get("jetj2");
             game.Click(540, 180);
             game.Click(540, 390);
