@@ -2,13 +2,13 @@ internal sealed partial class _SmallBasicProgram
 {
   /// <summary>
   /// Handles one press during the token-handing phase: either records a roll for the current player
-  /// or, when g is 2, ranks both rolls and moves tokens to the winner.
+  /// or, when compteurcoups is 2, ranks both rolls and moves tokens to the winner.
   /// </summary>
   internal static void decharge()
   {
-    // A g of 0 marks the start of a round: both roll boxes are cleared before any new roll is
-    // drawn.
-    if ((g == 0))
+    // A compteurcoups of 0 marks the start of a round: both roll boxes are cleared before any
+    // new roll is drawn.
+    if ((compteurcoups == 0))
     {
       reset();
     }
@@ -30,7 +30,7 @@ internal sealed partial class _SmallBasicProgram
     if (Microsoft.SmallBasic.Library.Primitive.op_And((nbjetonsj1 > 0), 
           (nbjetonsj2 > 0)))
     {
-      if ((g == 2))
+      if ((compteurcoups == 2))
       {
         effacelebas();
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
@@ -120,7 +120,7 @@ internal sealed partial class _SmallBasicProgram
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawRectangle(5, 365, 350, 50);
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "White";
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(32, 365, "Lancer les dés");
-          g = 0;
+          compteurcoups = 0;
           endepartage = 0;
         }
         
@@ -154,9 +154,9 @@ internal sealed partial class _SmallBasicProgram
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "White";
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(32, 365, "Lancer les dés");
         depart = 0;
-        // g returns to 0 after each comparison, so the next decharge call clears both roll boxes
-        // through reset.
-        g = 0;
+        // compteurcoups returns to 0 after each comparison, so the next decharge call clears both
+        // roll boxes through reset.
+        compteurcoups = 0;
         jetons();
       }
       else
@@ -250,18 +250,18 @@ internal sealed partial class _SmallBasicProgram
   }
   
   /// <summary>
-  /// Tie-break: each call adds one roll through ordre; once g reaches 2 both rolls are ranked and
-  /// stocktransfert, fixed when the tie was found, moves to the winner, capped at the loser's
-  /// stock.
+  /// Tie-break: each call adds one roll through ordre; once compteurcoups reaches 2 both rolls are
+  /// ranked and stocktransfert, fixed when the tie was found, moves to the winner, capped at the
+  /// loser's stock.
   /// </summary>
   internal static void departage()
   {
     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "white ";
     Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(32, 365, "Lancer les dés");
-    g = (g + 1);
+    compteurcoups = (compteurcoups + 1);
     ordre();
     // Only the second call compares; the first call only rolls for one player.
-    if ((g == 2))
+    if ((compteurcoups == 2))
     {
       for (m = 1; (m <= 56); m = (m + 1))
       {
@@ -329,19 +329,20 @@ internal sealed partial class _SmallBasicProgram
         tiredé();
       }
       
-      // Another tie sets g to 2 and recurses: the nested call makes g 3 and throws once without
-      // comparing, and the g = 0 below then has the next two clicks repeat the tie-break.
+      // Another tie sets compteurcoups to 2 and recurses: the nested call makes it 3 and throws
+      // once without comparing, and the compteurcoups = 0 below then has the next two clicks
+      // repeat the tie-break.
       if ((rangj2 == rangj1))
       {
-        g = 2;
+        compteurcoups = 2;
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 550, "Les coups sont identiques. Coup sec en départage.");
         departage();
       }
       
-      // Reached after the recursion returns as well, so g ends at 0 and the token display is
-      // redrawn once per level.
-      g = 0;
+      // Reached after the recursion returns as well, so compteurcoups ends at 0 and the token
+      // display is redrawn once per level.
+      compteurcoups = 0;
       jetons();
     }
     

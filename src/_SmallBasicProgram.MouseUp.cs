@@ -156,9 +156,9 @@ internal sealed partial class _SmallBasicProgram
             nb3 = 0;
             decharge();
           }
-          else if (Primitive.ConvertToBoolean(g < 2))
+          else if (Primitive.ConvertToBoolean(compteurcoups < 2))
           {
-            g = g + 1;
+            compteurcoups = compteurcoups + 1;
             nb1 = 0;
             nb2 = 0;
             nb3 = 0;
@@ -190,9 +190,9 @@ internal sealed partial class _SmallBasicProgram
             {
               if (Primitive.ConvertToBoolean(Math.Remainder(nb3, 2) == 0))
               {
-                if (Primitive.ConvertToBoolean(g < 2))
+                if (Primitive.ConvertToBoolean(compteurcoups < 2))
                 {
-                  g = g + 1;
+                  compteurcoups = compteurcoups + 1;
                   nb1 = 0;
                   nb2 = 0;
                   nb3 = 0;

@@ -47,7 +47,7 @@ internal sealed partial class _SmallBasicProgram
                 acces = "J2";
                 nomj2 = "Lui";
                 depart = 0;
-                g = 2;
+                compteurcoups = 2;
                 zone = 0;
             }
         }
@@ -89,15 +89,15 @@ internal sealed partial class _SmallBasicProgram
     
     internal static void tour()
     {
-        if ((g == 2))
+        if ((compteurcoups == 2))
         {
             reset();
         }
         GraphicsWindow.BrushColor = "white ";
         GraphicsWindow.DrawText(32, 365, "Lancer les dés");
         ordre();
-        g = (g - 1);
-        if ((g == 0))
+        compteurcoups = (compteurcoups - 1);
+        if ((compteurcoups == 0))
         {
             for (m = 1; (m <= 56); m = (m + 1))
             {
@@ -119,7 +119,7 @@ internal sealed partial class _SmallBasicProgram
                 GraphicsWindow.BrushColor = "yellow";
                 GraphicsWindow.DrawText(150, 540, (nomj1 + " commence la partie"));
                 jeudujoueur = 1;
-                g = (g + 2);
+                compteurcoups = (compteurcoups + 2);
                 zone = 1;
             }
             else
@@ -130,14 +130,14 @@ internal sealed partial class _SmallBasicProgram
                     GraphicsWindow.BrushColor = "yellow";
                     GraphicsWindow.DrawText(150, 540, (nomj2 + " commence la partie"));
                     jeudujoueur = 2;
-                    g = (g + 2);
+                    compteurcoups = (compteurcoups + 2);
                     zone = 1;
                 }
                 else
                 {
                     GraphicsWindow.BrushColor = "yellow";
                     GraphicsWindow.DrawText(150, 540, ("Les coups sont égaux veuillez relancer " + nomj1));
-                    g = (g + 2);
+                    compteurcoups = (compteurcoups + 2);
                 }
             }
         }
@@ -145,7 +145,7 @@ internal sealed partial class _SmallBasicProgram
     
     internal static void charge()
     {
-        if ((g == 2))
+        if ((compteurcoups == 2))
         {
             reset();
         }
@@ -153,9 +153,9 @@ internal sealed partial class _SmallBasicProgram
         GraphicsWindow.DrawText(32, 365, "Lancer les dés");
         if ((nbjetonspot > 0))
         {
-            g = (g - 1);
+            compteurcoups = (compteurcoups - 1);
             ordre();
-            if ((g == 0))
+            if ((compteurcoups == 0))
             {
                 for (m = 1; (m <= 56); m = (m + 1))
                 {
@@ -192,7 +192,7 @@ internal sealed partial class _SmallBasicProgram
                     GraphicsWindow.FontSize = 40;
                     GraphicsWindow.BrushColor = "Sienna";
                     GraphicsWindow.FillRectangle(8, 460, 340, 73);
-                    g = (g + 2);
+                    compteurcoups = (compteurcoups + 2);
                     jetons();
                 }
                 if ((rangj2 < rangj1))
@@ -214,12 +214,12 @@ internal sealed partial class _SmallBasicProgram
                     GraphicsWindow.FontSize = 40;
                     GraphicsWindow.BrushColor = "Sienna";
                     GraphicsWindow.FillRectangle(8, 460, 340, 73);
-                    g = (g + 2);
+                    compteurcoups = (compteurcoups + 2);
                     jetons();
                 }
                 if ((rangj2 == rangj1))
                 {
-                    g = 2;
+                    compteurcoups = 2;
                     GraphicsWindow.BrushColor = "yellow";
                     GraphicsWindow.DrawText(50, 550, "Les coups sont identiques. Coup sec en départage.");
                 }
@@ -233,7 +233,7 @@ internal sealed partial class _SmallBasicProgram
             GraphicsWindow.BrushColor = "yellow";
             GraphicsWindow.DrawText(50, 550, "Tous les jetons ont été distribués");
             zone = 2;
-            g = 0;
+            compteurcoups = 0;
             nb1 = 0;
             nb2 = 0;
             nb3 = 0;

@@ -74,7 +74,7 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive zone;
 
-    private static Microsoft.SmallBasic.Library.Primitive g;
+    private static Microsoft.SmallBasic.Library.Primitive compteurcoups;
 
     private static Microsoft.SmallBasic.Library.Primitive charj;
 

@@ -134,7 +134,7 @@ public class JobTests
             Assert.Equal("0", Game.Get("lancersrestants"));
             game.Validate();
             Assert.Equal("1", Game.Get("jeudujoueur"));
-            Assert.Equal("1", Game.Get("g"));
+            Assert.Equal("1", Game.Get("compteurcoups"));
             var message = new Rectangle(0, 540, 1080, 60);
             var afterFirst = game.Picture(message);
             game.Throw();

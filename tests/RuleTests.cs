@@ -95,7 +95,7 @@ public class RuleTests
             game.Throw();
             game.Click(540, 180);
             game.Validate();
-            Assert.Equal(new[] { "0", "2", "2" }, new[] { Game.Get("g"), Game.Get("depart"), Game.Get("jeudujoueur") });
+            Assert.Equal(new[] { "0", "2", "2" }, new[] { Game.Get("compteurcoups"), Game.Get("depart"), Game.Get("jeudujoueur") });
 
             game.Click(540, 390);
             game.Click(540, 180);
@@ -105,7 +105,7 @@ public class RuleTests
             game.Click(540, 180);
             game.Click(540, 390);
             Assert.Equal(third, Game.Get("jetj2"));
-            Assert.Equal(new[] { "1", "1" }, new[] { Game.Get("g"), Game.Get("jeudujoueur") });
+            Assert.Equal(new[] { "1", "1" }, new[] { Game.Get("compteurcoups"), Game.Get("jeudujoueur") });
         }
     }
 }
