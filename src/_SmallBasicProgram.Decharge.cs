@@ -163,7 +163,7 @@ internal sealed partial class _SmallBasicProgram
       {
         // Fewer than two rolls recorded: show the current player's throw, rolled beforehand by
         // tiredé, and spend one of the rolls left in lancersrestants.
-        jj();
+        jeujoueur();
         lancersrestants = (lancersrestants - 1);
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "DarkSlateGray";
         Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(725, 365, 350, 50);
@@ -222,7 +222,7 @@ internal sealed partial class _SmallBasicProgram
   /// result in that player's box (left at x 615 for player 1, right at x 980 for player 2) after
   /// clearing it.
   /// </summary>
-  internal static void jj()
+  internal static void jeujoueur()
   {
     if ((jeudujoueur == 1))
     {
