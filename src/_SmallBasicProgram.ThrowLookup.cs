@@ -9,7 +9,7 @@ internal sealed partial class _SmallBasicProgram
             if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, i), 2) == jet))
             {
                 rang = Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, i), 1);
-                a = Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, i), 3);
+                valeurjet = Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, i), 3);
             }
         }
     }

@@ -98,7 +98,7 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive rang;
 
-    private static Microsoft.SmallBasic.Library.Primitive a;
+    private static Microsoft.SmallBasic.Library.Primitive valeurjet;
 
     /// <summary>
     /// Runs the startup steps in order. The window has to exist before anything is drawn. jetons
