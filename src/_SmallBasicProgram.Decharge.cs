@@ -36,14 +36,14 @@ internal sealed partial class _SmallBasicProgram
         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
         Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(360, 360, 720, 60);
         // Scans all 56 rows of valeur for the row whose column 2 matches the roll; if several rows
-        // match, the last one wins, and if none match, rangj1 and emplactock1 keep their earlier
-        // values.
+        // match, the last one wins, and if none match, rangj1 and emplacementj1 keep their
+        // earlier values.
         for (m = 1; (m <= 56); m = (m + 1))
         {
           if (((valeur[m][2] == jetj1)))
           {
             rangj1 = valeur[m][1];
-            emplactock1 = m;
+            emplacementj1 = m;
           }
           
         }
@@ -53,24 +53,24 @@ internal sealed partial class _SmallBasicProgram
           if (((valeur[m][2] == jetj2)))
           {
             rangj2 = valeur[m][1];
-            emplactock2 = m;
+            emplacementj2 = m;
           }
           
         }
         
         // The loser is the player with the lower rank; the row found above supplies the tokens
-        // owed from column 3 of the winner's own roll row (emplactock1 here is player 1's roll, so
-        // player 1's roll sets the amount paid to player 2).
+        // owed from column 3 of the winner's own roll row (emplacementj1 here is player 1's roll,
+        // so player 1's roll sets the amount paid to player 2).
         if ((rangj1 < rangj2))
         {
           effacejetons();
           // Payment is capped at the loser's stock: with 3 owed and 2 held, the other player gains
           // 2 and this player drops to 0; with exactly as many as owed, the else branch also
           // empties it.
-          if ((valeur[emplactock1][3] < nbjetonsj1))
+          if ((valeur[emplacementj1][3] < nbjetonsj1))
           {
-            nbjetonsj2 = (nbjetonsj2 + valeur[emplactock1][3]);
-            nbjetonsj1 = (nbjetonsj1 - valeur[emplactock1][3]);
+            nbjetonsj2 = (nbjetonsj2 + valeur[emplacementj1][3]);
+            nbjetonsj1 = (nbjetonsj1 - valeur[emplacementj1][3]);
           }
           else
           {
@@ -83,7 +83,7 @@ internal sealed partial class _SmallBasicProgram
           Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(0, 540, 1080, 60);
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
           jeudujoueur = 2;
-          Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj2 + " reçoit ") + valeur[emplactock1][3]) + " jeton(s). A vous ") + nomj2) + " de jouer")));
+          Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj2 + " reçoit ") + valeur[emplacementj1][3]) + " jeton(s). A vous ") + nomj2) + " de jouer")));
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "DarkSlateGray";
           Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(5, 365, 350, 50);
           Microsoft.SmallBasic.Library.GraphicsWindow.PenWidth = 2;
@@ -97,10 +97,10 @@ internal sealed partial class _SmallBasicProgram
         if ((rangj2 < rangj1))
         {
           effacejetons();
-          if ((valeur[emplactock2][3] < nbjetonsj2))
+          if ((valeur[emplacementj2][3] < nbjetonsj2))
           {
-            nbjetonsj1 = (nbjetonsj1 + valeur[emplactock2][3]);
-            nbjetonsj2 = (nbjetonsj2 - valeur[emplactock2][3]);
+            nbjetonsj1 = (nbjetonsj1 + valeur[emplacementj2][3]);
+            nbjetonsj2 = (nbjetonsj2 - valeur[emplacementj2][3]);
           }
           else
           {
@@ -112,7 +112,7 @@ internal sealed partial class _SmallBasicProgram
           Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(0, 540, 1080, 60);
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
           jeudujoueur = 1;
-          Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj1 + " reçoit ") + valeur[emplactock2][3]) + " jeton(s). A vous ") + nomj1) + " de jouer")));
+          Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 540, ((((((nomj1 + " reçoit ") + valeur[emplacementj2][3]) + " jeton(s). A vous ") + nomj1) + " de jouer")));
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "DarkSlateGray";
           Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(5, 365, 350, 50);
           Microsoft.SmallBasic.Library.GraphicsWindow.PenWidth = 2;
@@ -128,7 +128,7 @@ internal sealed partial class _SmallBasicProgram
         {
           // The amount owed on a tie is fixed now from player 2's roll, so the deciding roll in
           // departage only settles who pays, not how much.
-          stocktransfert = valeur[emplactock2][3];
+          stocktransfert = valeur[emplacementj2][3];
           Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "Yellow";
           Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(50, 550, "Les coups sont identiques. Coup sec en départage.");
           // depart = 0 here, and again unconditionally below, so the tie path leaves depart at 0

@@ -162,7 +162,7 @@ internal sealed partial class _SmallBasicProgram
                     if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 2) == jetj1))
                     {
                         rangj1 = Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 1);
-                        emplactock1 = m;
+                        emplacementj1 = m;
                     }
                 }
                 for (m = 1; (m <= 56); m = (m + 1))
@@ -170,14 +170,14 @@ internal sealed partial class _SmallBasicProgram
                     if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 2) == jetj2))
                     {
                         rangj2 = Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, m), 1);
-                        emplactock2 = m;
+                        emplacementj2 = m;
                     }
                 }
                 if ((rangj1 < rangj2))
                 {
-                    if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock1), 3) < nbjetonspot))
+                    if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplacementj1), 3) < nbjetonspot))
                     {
-                        nbjetonsj2 = (nbjetonsj2 + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock1), 3));
+                        nbjetonsj2 = (nbjetonsj2 + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplacementj1), 3));
                     }
                     else
                     {
@@ -187,7 +187,7 @@ internal sealed partial class _SmallBasicProgram
                     GraphicsWindow.FillRectangle(0, 540, 1080, 60);
                     GraphicsWindow.FontSize = 30;
                     GraphicsWindow.BrushColor = "yellow";
-                    GraphicsWindow.DrawText(50, 550, (((((nomj2 + " reçoit ") + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock1), 3)) + " jeton(s). A vous ") + nomj2) + " de jouer"));
+                    GraphicsWindow.DrawText(50, 550, (((((nomj2 + " reçoit ") + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplacementj1), 3)) + " jeton(s). A vous ") + nomj2) + " de jouer"));
                     jeudujoueur = 2;
                     GraphicsWindow.FontSize = 40;
                     GraphicsWindow.BrushColor = "Sienna";
@@ -197,9 +197,9 @@ internal sealed partial class _SmallBasicProgram
                 }
                 if ((rangj2 < rangj1))
                 {
-                    if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock2), 3) < nbjetonspot))
+                    if ((Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplacementj2), 3) < nbjetonspot))
                     {
-                        nbjetonsj1 = (nbjetonsj1 + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock2), 3));
+                        nbjetonsj1 = (nbjetonsj1 + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplacementj2), 3));
                     }
                     else
                     {
@@ -209,7 +209,7 @@ internal sealed partial class _SmallBasicProgram
                     GraphicsWindow.FillRectangle(0, 540, 1080, 60);
                     GraphicsWindow.FontSize = 30;
                     GraphicsWindow.BrushColor = "yellow";
-                    GraphicsWindow.DrawText(50, 550, (((((nomj1 + " reçoit ") + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplactock2), 3)) + " jeton(s). A vous ") + nomj1) + " de jouer"));
+                    GraphicsWindow.DrawText(50, 550, (((((nomj1 + " reçoit ") + Primitive.GetArrayValue(Primitive.GetArrayValue(valeur, emplacementj2), 3)) + " jeton(s). A vous ") + nomj1) + " de jouer"));
                     jeudujoueur = 1;
                     GraphicsWindow.FontSize = 40;
                     GraphicsWindow.BrushColor = "Sienna";

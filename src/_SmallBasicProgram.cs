@@ -90,9 +90,9 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive rangj2;
 
-    private static Microsoft.SmallBasic.Library.Primitive emplactock1;
+    private static Microsoft.SmallBasic.Library.Primitive emplacementj1;
 
-    private static Microsoft.SmallBasic.Library.Primitive emplactock2;
+    private static Microsoft.SmallBasic.Library.Primitive emplacementj2;
 
     private static Microsoft.SmallBasic.Library.Primitive stocktransfert;
 
