@@ -65,7 +65,7 @@ internal sealed partial class _SmallBasicProgram
     }
 
     /// <summary>
-    /// Draws the tumble and the faces for the three dice, which sit at col 0, 360 and 720 because
+    /// Draws the tumble and the faces for the three dice, which sit at col 0, 300 and 600 because
     /// affichepoints advances col. col must be reset to 0 first or the dice would be drawn past the
     /// right edge.
     /// </summary>
@@ -96,8 +96,9 @@ internal sealed partial class _SmallBasicProgram
             }
         }
         
-        // An odd result gets one extra tumble; an even one goes straight to its face. nb1, nb2 and
-        // nb3 are presumably the dice values, matched in order to the first, second and third die.
+        // A die with an odd click count, one picked to be thrown again, gets one extra tumble; the
+        // others go straight to their face. nb1, nb2 and nb3 count the clicks on the first, second
+        // and third die.
         if (Primitive.ConvertToBoolean((Math.Remainder(nb1, 2) == 1)))
         {
             tourne();
