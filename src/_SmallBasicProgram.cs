@@ -348,7 +348,7 @@ internal sealed partial class _SmallBasicProgram
                             espace * j +
                             lieu,
                         (Microsoft.SmallBasic.Library.Primitive)460,
-                        (Microsoft.SmallBasic.Library.Primitive)12,
+                        taillejetons,
                         (Microsoft.SmallBasic.Library.Primitive)70);
                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor =
                         (Microsoft.SmallBasic.Library.Primitive)"white";
@@ -378,7 +378,7 @@ internal sealed partial class _SmallBasicProgram
                             espace * j +
                             lieu,
                         (Microsoft.SmallBasic.Library.Primitive)460,
-                        (Microsoft.SmallBasic.Library.Primitive)12,
+                        taillejetons,
                         (Microsoft.SmallBasic.Library.Primitive)70);
                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor =
                         (Microsoft.SmallBasic.Library.Primitive)"white";
@@ -408,7 +408,7 @@ internal sealed partial class _SmallBasicProgram
                             espace * j +
                             lieu,
                         (Microsoft.SmallBasic.Library.Primitive)460,
-                        (Microsoft.SmallBasic.Library.Primitive)12,
+                        taillejetons,
                         (Microsoft.SmallBasic.Library.Primitive)70);
                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor =
                         (Microsoft.SmallBasic.Library.Primitive)"white";
@@ -456,7 +456,7 @@ internal sealed partial class _SmallBasicProgram
                             espace * j +
                             lieu,
                         (Microsoft.SmallBasic.Library.Primitive)460,
-                        (Microsoft.SmallBasic.Library.Primitive)12,
+                        taillejetons,
                         (Microsoft.SmallBasic.Library.Primitive)70);
                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor =
                         (Microsoft.SmallBasic.Library.Primitive)"Sienna";
@@ -487,7 +487,7 @@ internal sealed partial class _SmallBasicProgram
                             espace * j +
                             lieu,
                         (Microsoft.SmallBasic.Library.Primitive)460,
-                        (Microsoft.SmallBasic.Library.Primitive)12,
+                        taillejetons,
                         (Microsoft.SmallBasic.Library.Primitive)70);
                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor =
                         (Microsoft.SmallBasic.Library.Primitive)"Sienna";
@@ -518,7 +518,7 @@ internal sealed partial class _SmallBasicProgram
                             espace * j +
                             lieu,
                         (Microsoft.SmallBasic.Library.Primitive)460,
-                        (Microsoft.SmallBasic.Library.Primitive)12,
+                        taillejetons,
                         (Microsoft.SmallBasic.Library.Primitive)70);
                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor =
                         (Microsoft.SmallBasic.Library.Primitive)"Sienna";
