@@ -102,16 +102,16 @@ internal sealed partial class _SmallBasicProgram
           // phase.
           if (Primitive.ConvertToBoolean(endepartage != 1))
           {
-            // zone chooses the phase: 2 runs decharge, 1 runs charge, 0 runs tour.
-            if (Primitive.ConvertToBoolean(zone == 2))
+            // phase chooses what a click runs: 2 runs decharge, 1 runs charge, 0 runs tour.
+            if (Primitive.ConvertToBoolean(phase == 2))
             {
               decharge();
             }
-            if (Primitive.ConvertToBoolean(zone == 1))
+            if (Primitive.ConvertToBoolean(phase == 1))
             {
               charge();
             }
-            if (Primitive.ConvertToBoolean(zone == 0))
+            if (Primitive.ConvertToBoolean(phase == 0))
             {
               tour();
             }

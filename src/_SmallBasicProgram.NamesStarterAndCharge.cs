@@ -48,7 +48,7 @@ internal sealed partial class _SmallBasicProgram
                 nomj2 = "Lui";
                 depart = 0;
                 compteurcoups = 2;
-                zone = 0;
+                phase = 0;
             }
         }
     }
@@ -120,7 +120,7 @@ internal sealed partial class _SmallBasicProgram
                 GraphicsWindow.DrawText(150, 540, (nomj1 + " commence la partie"));
                 jeudujoueur = 1;
                 compteurcoups = (compteurcoups + 2);
-                zone = 1;
+                phase = 1;
             }
             else
             {
@@ -131,7 +131,7 @@ internal sealed partial class _SmallBasicProgram
                     GraphicsWindow.DrawText(150, 540, (nomj2 + " commence la partie"));
                     jeudujoueur = 2;
                     compteurcoups = (compteurcoups + 2);
-                    zone = 1;
+                    phase = 1;
                 }
                 else
                 {
@@ -232,7 +232,7 @@ internal sealed partial class _SmallBasicProgram
             GraphicsWindow.FillRectangle(8, 460, 340, 73);
             GraphicsWindow.BrushColor = "yellow";
             GraphicsWindow.DrawText(50, 550, "Tous les jetons ont été distribués");
-            zone = 2;
+            phase = 2;
             compteurcoups = 0;
             nb1 = 0;
             nb2 = 0;

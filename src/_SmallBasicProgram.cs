@@ -72,7 +72,7 @@ internal sealed partial class _SmallBasicProgram
 
     private static Microsoft.SmallBasic.Library.Primitive y;
 
-    private static Microsoft.SmallBasic.Library.Primitive zone;
+    private static Microsoft.SmallBasic.Library.Primitive phase;
 
     private static Microsoft.SmallBasic.Library.Primitive compteurcoups;
 

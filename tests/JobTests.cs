@@ -85,11 +85,11 @@ public class JobTests
             game.Roll(611);
             Assert.Equal("611", Game.Get("jetj1"));
             game.Roll(611);
-            Assert.Equal("0", Game.Get("zone"));
+            Assert.Equal("0", Game.Get("phase"));
             game.Roll(221);
             game.Roll(421);
             Assert.Equal("2", Game.Get("jeudujoueur"));
-            Assert.Equal("1", Game.Get("zone"));
+            Assert.Equal("1", Game.Get("phase"));
         }
     }
 
@@ -110,7 +110,7 @@ public class JobTests
             Assert.Equal("11", Game.Get("nbjetonsj2"));
             Assert.Equal("5", Game.Get("nbjetonspot"));
             Assert.Equal("2", Game.Get("jeudujoueur"));
-            Assert.Equal("1", Game.Get("zone"));
+            Assert.Equal("1", Game.Get("phase"));
         }
     }
 

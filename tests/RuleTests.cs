@@ -57,7 +57,7 @@ public class RuleTests
             game.Roll(111);
             game.Roll(221);
             Assert.Equal(new[] { "9", "12", "0" }, new[] { Game.Get("nbjetonsj1"), Game.Get("nbjetonsj2"), Game.Get("nbjetonspot") });
-            Assert.Equal("2", Game.Get("zone"));
+            Assert.Equal("2", Game.Get("phase"));
         }
     }
 
